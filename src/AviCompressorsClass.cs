@@ -1,0 +1,32 @@
+namespace ICImagingControl
+{
+    // Summary:
+    //     Wraps the AviCompressors CoClass.
+    [System.Runtime.InteropServices.ComImport]
+    [System.Runtime.InteropServices.Guid("99B44937-BFE0-4083-ADA1-BE703F4B8E11")]
+    [System.Runtime.InteropServices.ClassInterface(
+        System.Runtime.InteropServices.ClassInterfaceType.None)]
+    public class AviCompressorsClass :
+        IAviCompressors, AviCompressors, System.Collections.IEnumerable
+    {
+        [System.Runtime.CompilerServices.MethodImpl(
+            System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.InteropServices.DispId(-4)]
+        [
+            return:
+            System.Runtime.InteropServices.MarshalAs(
+                System.Runtime.InteropServices.UnmanagedType.CustomMarshaler, MarshalType=
+                "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=1.0.5000.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")
+        ]
+        public virtual extern System.Collections.IEnumerator GetEnumerator();
+
+        [System.Runtime.CompilerServices.MethodImpl(
+            System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.InteropServices.DispId(2)]
+        public virtual extern int FindIndex(
+            [System.Runtime.InteropServices.In]
+            [System.Runtime.InteropServices.MarshalAs(
+                System.Runtime.InteropServices.UnmanagedType.BStr)]
+            string DeviceName);
+    }
+}
