@@ -154,27 +154,19 @@ namespace ICImagingControl {
 		public virtual extern int FindIndex([System.Runtime.InteropServices.In] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string DeviceName);
 	}
 	[System.Runtime.InteropServices.ComVisibleAttribute(false)]
-	[System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
 	public delegate void _IICImagingControlEvents_DeviceLostEventHandler();
 	[System.Runtime.InteropServices.ComVisibleAttribute(false)]
-	[System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
 	public delegate void _IICImagingControlEvents_ImageAvailableEventHandler([System.Runtime.InteropServices.In] int BufferIndex);
 	[System.Runtime.InteropServices.ComVisibleAttribute(false)]
-	[System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
 	public delegate void _IICImagingControlEvents_MouseDownEventHandler([System.Runtime.InteropServices.In] int Button, [System.Runtime.InteropServices.In] int Shift, [System.Runtime.InteropServices.In] short XPos, [System.Runtime.InteropServices.In] short YPos);
 	[System.Runtime.InteropServices.ComVisibleAttribute(false)]
-	[System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
 	public delegate void _IICImagingControlEvents_MouseMoveEventHandler([System.Runtime.InteropServices.In] int Button, [System.Runtime.InteropServices.In] int Shift, [System.Runtime.InteropServices.In] short XPos, [System.Runtime.InteropServices.In] short YPos);
 	[System.Runtime.InteropServices.ComVisibleAttribute(false)]
-	[System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
 	public delegate void _IICImagingControlEvents_MouseUpEventHandler([System.Runtime.InteropServices.In] int Button, [System.Runtime.InteropServices.In] int Shift, [System.Runtime.InteropServices.In] short XPos, [System.Runtime.InteropServices.In] short YPos);
 	[System.Runtime.InteropServices.ComVisibleAttribute(false)]
-	[System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
 	public delegate void _IICImagingControlEvents_OnHScrollEventHandler([System.Runtime.InteropServices.In] int XPos, [System.Runtime.InteropServices.In] int YPos);
 	[System.Runtime.InteropServices.ComVisibleAttribute(false)]
-	[System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
 	public delegate void _IICImagingControlEvents_OnVScrollEventHandler([System.Runtime.InteropServices.In] int XPos, [System.Runtime.InteropServices.In] int YPos);
-	[System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
 	[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 	public delegate void _IICImagingControlEvents_OverlayUpdateEventHandler([System.Runtime.InteropServices.In] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] OverlayBitmap Overlay, [System.Runtime.InteropServices.In] double SampleStartTime, [System.Runtime.InteropServices.In] double SampleEndTime);
 	[System.Runtime.InteropServices.ComImport]

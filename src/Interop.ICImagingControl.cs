@@ -1,69 +1,104 @@
 namespace ICImagingControl
 {
+    using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
     [ComImport, Guid("F3571A23-3781-4A83-903B-30B9ABD49AC6"), ClassInterface(ClassInterfaceType.None), ComSourceInterfaces("ICImagingControl._IICImagingControlEvents"), TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public class ICImagingControlClass : IICImagingControl, ICImagingControl, _IICImagingControlEvents_Event
     {
+        [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(1)]
         public virtual extern void Refresh();
+        [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(2)]
         [return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string DeviceNext([In, MarshalAs(UnmanagedType.BStr)] string CurrentValue);
+        [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(8)]
         public virtual extern void LiveStart();
+        [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(9)]
         public virtual extern void LiveStop();
+        [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(10)]
         [return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string VideoFormatNext([In, MarshalAs(UnmanagedType.BStr)] string CurrentValue);
+        [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(15)]
         [return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string VideoNormNext([In, MarshalAs(UnmanagedType.BStr)] string CurrentValue);
+        [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(0x12)]
         [return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string InputChannelNext([In, MarshalAs(UnmanagedType.BStr)] string CurrentValue);
+        [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(0x16)]
         public virtual extern void MemorySaveImage([In, MarshalAs(UnmanagedType.BStr)] string Filename);
+        [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(0x17)]
         public virtual extern void MemorySaveImageSequence([In] int SequenceLength, [In, MarshalAs(UnmanagedType.BStr)] string Filename);
+        [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(0x18)]
         public virtual extern void MemorySnapImage();
+        [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(0x19)]
         public virtual extern void MemorySnapImageSequence([In] int ImageCount);
+        [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(0x1a)]
         [return: MarshalAs(UnmanagedType.Struct)]
         public virtual extern object MemoryGetImageData();
+        [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(0x1b)]
         public virtual extern void MemoryReleaseImageData([In, MarshalAs(UnmanagedType.Struct)] ref object Buffer);
+        [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(0x1c)]
         public virtual extern int MemoryGetDib();
+        [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(0x1d)]
         [return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string AviCompressorNext([In, MarshalAs(UnmanagedType.BStr)] string CurrentValue);
+        [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(30)]
         public virtual extern void AviStartCapture([In, MarshalAs(UnmanagedType.BStr)] string Filename, [In, MarshalAs(UnmanagedType.BStr)] string Compressor);
+        [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(0x1f)]
         public virtual extern void AviStopCapture();
+        [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(0x8b)]
         public virtual extern void Display();
+        [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(140)]
         public virtual extern void DisplayImageBuffer([In, MarshalAs(UnmanagedType.Interface)] ImageBuffer ImageBufferToDisplay);
+        [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(0xb7), TypeLibFunc(0x40)]
         public virtual extern int GetGrabberPtr();
+        [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(0xb8)]
         [return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string SaveDeviceState();
+        [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(0xb9)]
         public virtual extern void LoadDeviceState([In, MarshalAs(UnmanagedType.BStr)] string String, [In] bool OpenDev);
+        [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(0xba)]
         public virtual extern void SaveDeviceStateToFile([In, MarshalAs(UnmanagedType.BStr)] string Filename);
+        [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(0xbb)]
         public virtual extern void LoadDeviceStateFromFile([In, MarshalAs(UnmanagedType.BStr)] string Filename, [In] bool OpenDev);
+        [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(0xbd)]
         public virtual extern void ShowPropertyDialog();
+        [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(190)]
         public virtual extern void ShowDeviceSettingsDialog();
+        public virtual extern event _IICImagingControlEvents_MouseDownEventHandler MouseDown;
+        public virtual extern event _IICImagingControlEvents_MouseUpEventHandler MouseUp;
+        public virtual extern event _IICImagingControlEvents_MouseMoveEventHandler MouseMove;
+        public virtual extern event _IICImagingControlEvents_ImageAvailableEventHandler ImageAvailable;
+        public virtual extern event _IICImagingControlEvents_DeviceLostEventHandler DeviceLost;
+        public virtual extern event _IICImagingControlEvents_OverlayUpdateEventHandler OverlayUpdate;
+        public virtual extern event _IICImagingControlEvents_OnHScrollEventHandler OnHScroll;
+        public virtual extern event _IICImagingControlEvents_OnVScrollEventHandler OnVScroll;
     }
 
     public enum ICImagingControlColorformats
