@@ -1,0 +1,35 @@
+// Stand-in for the parts of the COM runtime that Mono lacks on Linux (see ../shared/MONO-COM.md):
+// activation of the project's coclasses over stand-in objects, and the event provider of the control.
+using System;
+using System.Reflection;
+using System.Runtime.InteropServices;
+
+namespace ICImagingControl.StandIn
+{
+    public static class ComRuntime
+    {
+        // What the runtime does for the control's events: create the provider that ComEventInterface names,
+        // with the server as its connection point container.
+        public static _IICImagingControlEvents_Event CreateEventProvider(object server)
+        {
+            var eventInterface = (ComEventInterfaceAttribute)Attribute.GetCustomAttribute(
+                typeof(_IICImagingControlEvents_Event), typeof(ComEventInterfaceAttribute));
+            return (_IICImagingControlEvents_Event)Activator.CreateInstance(eventInterface.EventProvider,
+                BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new[] { server }, null);
+        }
+
+        // The COM object of class comClass over a managed stand-in object.
+        internal static object Wrap(object standIn, Type comClass)
+        {
+            IntPtr unknown = Marshal.GetIUnknownForObject(standIn);
+            try
+            {
+                return Marshal.GetTypedObjectForIUnknown(unknown, comClass);
+            }
+            finally
+            {
+                Marshal.Release(unknown);
+            }
+        }
+    }
+}
