@@ -38,16 +38,17 @@ namespace ICImagingControl.StandIn
             return new Frame(videoFormat);
         }
 
-        // Frame number `number` of the open video format.
-        internal static Frame Render(string videoFormat, long number)
+        // Frame number `number` of the open video format, covered by what is drawn on the overlay.
+        internal static Frame Render(string videoFormat, long number, StandInOverlay overlay)
         {
             var frame = new Frame(videoFormat);
+            int[] cover = overlay.Pixels();
             int n = (int)(number % 600);
             for (int y = 0; y < frame.Height; y++)
                 for (int x = 0; x < frame.Width; x++)
                 {
                     int r = (x + 2 * n) % 200, g = (y + n) % 256, b = ((x + y) / 2 + 3 * n) % 150;
-                    int pixel = r << 16 | g << 8 | b;
+                    int pixel = cover[y * frame.Width + x] != 0 ? cover[y * frame.Width + x] : r << 16 | g << 8 | b;
                     frame.Pixels[y * frame.Width + x] = frame.ColorFormat == ICImagingControlColorformats.ICY8 ? Luma(pixel) * 0x010101 : pixel;
                 }
             return frame;

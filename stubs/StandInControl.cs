@@ -34,6 +34,7 @@ namespace ICImagingControl.StandIn
         private long frameCount;
         private int lastBuffer = -1;
         private AviCapture avi;
+        private StandInOverlay overlay;
 
         public StandInControl()
         {
@@ -72,8 +73,38 @@ namespace ICImagingControl.StandIn
         // The stand-in object for an activated coclass interface (see ComRuntime.CreateInstance).
         internal object Create(Type coClassInterface)
         {
-            if (coClassInterface == typeof(ICImagingControl))
-                return this;
+            switch (coClassInterface.Name)
+            {
+                case "ICImagingControl":
+                    return this;
+                case "ImageBuffer":
+                    if (lastBuffer >= 0)
+                        return new StandInImageBuffer(ring[lastBuffer].Frame);
+                    OpenDevice();
+                    return new StandInImageBuffer(Frame.Blank(videoFormat));
+                case "ImageBuffers":
+                    return new StandInCollection(ring.Where(buffer => buffer != null).Select(buffer => ComRuntime.Wrap(buffer, typeof(ImageBufferClass))));
+                case "OverlayBitmap":
+                    OpenDevice();
+                    return overlay;
+                case "Devices":
+                case "BSTRCollection":
+                    return new StandInCollection(deviceList.Select(d => d.Name));
+                case "VideoFormats":
+                    return new StandInCollection(OpenDevice().VideoFormats);
+                case "VideoNorms":
+                    return new StandInCollection(OpenDevice().VideoNorms);
+                case "InputChannels":
+                    return new StandInCollection(OpenDevice().InputChannels);
+                case "DeviceFrameRates":
+                    return new StandInCollection(OpenDevice().FrameRates);
+                case "AviCompressors":
+                    return new StandInCollection(DeviceInfo.Compressors);
+                case "Device":
+                    return new StandInDevice(this);
+                case "AviCompressor":
+                    return new StandInAviCompressor();
+            }
             throw new COMException("No stand-in for " + coClassInterface, ComRuntime.REGDB_E_CLASSNOTREG);
         }
 
@@ -147,6 +178,7 @@ namespace ICImagingControl.StandIn
             Close();
             device = found;
             grabber = Handles.Open(device);
+            overlay = new StandInOverlay(Frame.Blank(videoFormat));
         }
 
         private void Close()
@@ -247,12 +279,13 @@ namespace ICImagingControl.StandIn
             if (count < 1)
                 throw Error(ICImagingControlErrors.ICError_INVALID_PARAM_VAL, "No images to snap: " + count);
             var snapped = new List<StandInImageBuffer>();
+            var overlayBitmap = (OverlayBitmap)ComRuntime.Wrap(overlay, typeof(OverlayBitmapClass));
             for (int i = 0; i < count; i++, frameCount++)
             {
                 double start = frameCount / rate;
-                events.Raise(sink => sink.OverlayUpdate(null, start, start + 1 / rate));
+                events.Raise(sink => sink.OverlayUpdate(overlayBitmap, start, start + 1 / rate));
                 int index = lastBuffer = (lastBuffer + 1) % ring.Length;
-                snapped.Add(ring[index] = new StandInImageBuffer(Frame.Render(videoFormat, frameCount)));
+                snapped.Add(ring[index] = new StandInImageBuffer(Frame.Render(videoFormat, frameCount, overlay)));
                 if (avi != null)
                     avi.Add(ring[index].Frame);
                 events.Raise(sink => sink.ImageAvailable(index));
