@@ -92,6 +92,7 @@ public class ControlTests
         OpenLive();
         Assert.NotEqual(0, control.GetGrabberPtr());
         control.Display();
+        control.DisplayImageBuffer(ComRuntime.CreateInstance<ImageBuffer>(server));
         Fails(ICImagingControlErrors.ICError_INVALID_PARAM_VAL, () => control.DisplayImageBuffer(null));
         control.LiveStop();
         Fails(ICImagingControlErrors.ICError_FUNC_ONLY_AVAIL_IN_LIVEMODE, control.MemorySnapImage);
