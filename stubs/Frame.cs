@@ -1,5 +1,6 @@
 // Stand-in for the frames of the IC Imaging Control COM server's camera (Windows-only, not available here):
-// each frame is computed from the frame counter and the open video format; no stored pictures.
+// each frame is computed from the frame counter, the open video format and the camera's property values
+// (brightness, exposure, the white balance's red and blue), covered by the overlay; no stored pictures.
 // Image data and DIBs are laid out as Windows DIBs (rows bottom-up, each padded to 4 bytes).
 using System;
 using System.Collections.Generic;
@@ -39,19 +40,27 @@ namespace ICImagingControl.StandIn
         }
 
         // Frame number `number` of the open video format, covered by what is drawn on the overlay.
-        internal static Frame Render(string videoFormat, long number, StandInOverlay overlay)
+        internal static Frame Render(string videoFormat, long number, StandInOverlay overlay, Dictionary<string, int> values)
         {
             var frame = new Frame(videoFormat);
             int[] cover = overlay.Pixels();
-            int n = (int)(number % 600);
+            int n = (int)(number % 600), brightness = values["Brightness:Value"], exposure = values["Exposure:Value"], red, blue;
+            if (!values.TryGetValue("WhiteBalance:Red", out red) || !values.TryGetValue("WhiteBalance:Blue", out blue))
+                red = blue = 100;
             for (int y = 0; y < frame.Height; y++)
                 for (int x = 0; x < frame.Width; x++)
                 {
-                    int r = (x + 2 * n) % 200, g = (y + n) % 256, b = ((x + y) / 2 + 3 * n) % 150;
+                    int r = Level((x + 2 * n) % 200 * red / 100, exposure, brightness), g = Level((y + n) % 256, exposure, brightness);
+                    int b = Level(((x + y) / 2 + 3 * n) % 150 * blue / 100, exposure, brightness);
                     int pixel = cover[y * frame.Width + x] != 0 ? cover[y * frame.Width + x] : r << 16 | g << 8 | b;
                     frame.Pixels[y * frame.Width + x] = frame.ColorFormat == ICImagingControlColorformats.ICY8 ? Luma(pixel) * 0x010101 : pixel;
                 }
             return frame;
+        }
+
+        private static int Level(int level, int exposure, int brightness)
+        {
+            return Math.Max(0, Math.Min(255, level * exposure / 100 + brightness));
         }
 
         private static int Luma(int pixel)

@@ -60,7 +60,7 @@ namespace ICImagingControl.StandIn
             return device;
         }
 
-        private StandInImageBuffer LastBuffer
+        internal StandInImageBuffer LastBuffer
         {
             get
             {
@@ -104,6 +104,10 @@ namespace ICImagingControl.StandIn
                     return new StandInDevice(this);
                 case "AviCompressor":
                     return new StandInAviCompressor();
+                case "VCDPropertyItems":
+                    return new VcdItems(this, OpenDevice());
+                case "VCDPropertyElements":
+                    return new VcdElements(new VcdItems(this, OpenDevice()).First);
             }
             throw new COMException("No stand-in for " + coClassInterface, ComRuntime.REGDB_E_CLASSNOTREG);
         }
@@ -285,7 +289,7 @@ namespace ICImagingControl.StandIn
                 double start = frameCount / rate;
                 events.Raise(sink => sink.OverlayUpdate(overlayBitmap, start, start + 1 / rate));
                 int index = lastBuffer = (lastBuffer + 1) % ring.Length;
-                snapped.Add(ring[index] = new StandInImageBuffer(Frame.Render(videoFormat, frameCount, overlay)));
+                snapped.Add(ring[index] = new StandInImageBuffer(Frame.Render(videoFormat, frameCount, overlay, device.Values)));
                 if (avi != null)
                     avi.Add(ring[index].Frame);
                 events.Raise(sink => sink.ImageAvailable(index));
