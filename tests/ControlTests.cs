@@ -2,29 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
-using System.Runtime.InteropServices;
 using ICImagingControl;
 using ICImagingControl.StandIn;
 using Xunit;
 using ImagingControl = ICImagingControl.ICImagingControl;
 
-public class ControlTests
+public class ControlTests : ControlTestBase
 {
-    private readonly StandInControl server = new StandInControl();
-    private readonly ImagingControl control;
-    private readonly string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
-
-    public ControlTests()
-    {
-        control = ComRuntime.CreateInstance<ImagingControl>(server);
-        Directory.CreateDirectory(folder);
-    }
-
-    internal static void Fails(ICImagingControlErrors error, Action call)
-    {
-        Assert.Equal((int)error, Assert.Throws<COMException>(call).ErrorCode);
-    }
-
     private static List<string> All(Func<string, string> next)
     {
         var entries = new List<string>();
@@ -92,7 +76,7 @@ public class ControlTests
         OpenLive();
         Assert.NotEqual(0, control.GetGrabberPtr());
         control.Display();
-        control.DisplayImageBuffer(ComRuntime.CreateInstance<ImageBuffer>(server));
+        control.DisplayImageBuffer(Create<ImageBuffer>());
         Fails(ICImagingControlErrors.ICError_INVALID_PARAM_VAL, () => control.DisplayImageBuffer(null));
         control.LiveStop();
         Fails(ICImagingControlErrors.ICError_FUNC_ONLY_AVAIL_IN_LIVEMODE, control.MemorySnapImage);

@@ -1,33 +1,12 @@
-using System;
 using System.Drawing;
 using System.IO;
 using ICImagingControl;
 using ICImagingControl.StandIn;
 using Xunit;
-using ImagingControl = ICImagingControl.ICImagingControl;
 
-public class ObjectsTests
+public class ObjectsTests : ControlTestBase
 {
     private const int Red = 0x0000FF, Green = 0x00FF00, Blue = 0xFF0000;
-    private readonly StandInControl server = new StandInControl();
-    private readonly ImagingControl control;
-    private readonly string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
-
-    public ObjectsTests()
-    {
-        control = ComRuntime.CreateInstance<ImagingControl>(server);
-        Directory.CreateDirectory(folder);
-    }
-
-    private T Create<T>() where T : class
-    {
-        return ComRuntime.CreateInstance<T>(server);
-    }
-
-    private static void Fails(ICImagingControlErrors error, Action call)
-    {
-        ControlTests.Fails(error, call);
-    }
 
     [Fact]
     public void ImageBufferSavesItsFrame()

@@ -1,25 +1,16 @@
-using System;
 using System.Linq;
 using ICImagingControl;
 using ICImagingControl.StandIn;
 using Xunit;
-using ImagingControl = ICImagingControl.ICImagingControl;
 
-public class VcdTests
+public class VcdTests : ControlTestBase
 {
     private const string Mono = "<devicestate device='Stand-in Mono Camera' videoformat='Y800 (640x480)' videonorm='' inputchannel='Default'/>";
-    private readonly StandInControl server = new StandInControl();
-    private readonly ImagingControl control;
-
-    public VcdTests()
-    {
-        control = ComRuntime.CreateInstance<ImagingControl>(server);
-    }
 
     private VCDPropertyItems OpenTree()
     {
         control.ShowDeviceSettingsDialog();
-        return ComRuntime.CreateInstance<VCDPropertyItems>(server);
+        return Create<VCDPropertyItems>();
     }
 
     private static string Brightness(int value)
@@ -30,14 +21,14 @@ public class VcdTests
     [Fact]
     public void FindsItemsElementsAndInterfaces()
     {
-        ControlTests.Fails(ICImagingControlErrors.ICError_NO_DEVICE_OPENED, () => ComRuntime.CreateInstance<VCDPropertyItems>(server));
+        Fails(ICImagingControlErrors.ICError_NO_DEVICE_OPENED, () => Create<VCDPropertyItems>());
         VCDPropertyItems tree = OpenTree();
         Assert.NotNull(tree.FindItem("Exposure"));
         Assert.IsAssignableFrom<VCDSwitchProperty>(tree.FindElement("Exposure:Auto").FindInterface("Switch"));
         Assert.IsAssignableFrom<VCDButtonProperty>(tree.FindInterface("WhiteBalance:OnePush:Button"));
         Assert.IsAssignableFrom<VCDMapStringsProperty>(tree.FindInterface("WhiteBalance:Preset:MapStrings"));
         Assert.True(tree.get_Supported("WhiteBalance"));
-        VCDPropertyElements elements = ComRuntime.CreateInstance<VCDPropertyElements>(server);
+        VCDPropertyElements elements = Create<VCDPropertyElements>();
         Assert.NotNull(elements.FindElement("Value"));
         Assert.IsAssignableFrom<VCDAbsoluteValueProperty>(elements.FindInterface("Value:AbsoluteValue"));
 
@@ -76,18 +67,18 @@ public class VcdTests
     {
         VCDPropertyItems tree = OpenTree();
         VCDPropertyItem exposure = tree.FindItem("Exposure");
-        ControlTests.Fails(ICImagingControlErrors.ICError_INVALID_PARAM_VAL, () => tree.Load("<vcdproperties><item"));
-        ControlTests.Fails(ICImagingControlErrors.ICError_INVALID_PARAM_VAL, () => tree.Load("<item id='Brightness'/>"));
-        ControlTests.Fails(ICImagingControlErrors.ICError_INVALID_PARAM_VAL, () => tree.Load(Brightness(40).Replace("40", "bright")));
-        ControlTests.Fails(ICImagingControlErrors.ICError_ITEM_DOES_NOT_FIT_TO_DEV, () => tree.Load(Brightness(40).Replace("Brightness", "Zoom")));
-        ControlTests.Fails(ICImagingControlErrors.ICError_ITEM_DOES_NOT_FIT_TO_DEV, () => exposure.Load("<item id='Brightness'/>"));
-        ControlTests.Fails(ICImagingControlErrors.ICError_ITEM_DOES_NOT_FIT_TO_DEV, () => exposure.Load("<item id='Exposure'><element id='Zoom' value='1'/></item>"));
+        Fails(ICImagingControlErrors.ICError_INVALID_PARAM_VAL, () => tree.Load("<vcdproperties><item"));
+        Fails(ICImagingControlErrors.ICError_INVALID_PARAM_VAL, () => tree.Load("<item id='Brightness'/>"));
+        Fails(ICImagingControlErrors.ICError_INVALID_PARAM_VAL, () => tree.Load(Brightness(40).Replace("40", "bright")));
+        Fails(ICImagingControlErrors.ICError_ITEM_DOES_NOT_FIT_TO_DEV, () => tree.Load(Brightness(40).Replace("Brightness", "Zoom")));
+        Fails(ICImagingControlErrors.ICError_ITEM_DOES_NOT_FIT_TO_DEV, () => exposure.Load("<item id='Brightness'/>"));
+        Fails(ICImagingControlErrors.ICError_ITEM_DOES_NOT_FIT_TO_DEV, () => exposure.Load("<item id='Exposure'><element id='Zoom' value='1'/></item>"));
     }
 
     [Fact]
     public void UpdateRereadsTheCameraAndPushBalancesWhite()
     {
-        VCDPropertyItems tree = OpenTree(), other = ComRuntime.CreateInstance<VCDPropertyItems>(server);
+        VCDPropertyItems tree = OpenTree(), other = Create<VCDPropertyItems>();
         other.Load(Brightness(25));
         Assert.Contains("value=\"0\"", SaveItem(tree, "Brightness"));
         tree.FindInterface("Brightness:Value:Range").Update();
@@ -114,7 +105,7 @@ public class VcdTests
     {
         VCDPropertyItem whiteBalance = OpenTree().FindItem("WhiteBalance");
         control.LoadDeviceState(Mono, true);
-        VCDPropertyItems mono = ComRuntime.CreateInstance<VCDPropertyItems>(server);
+        VCDPropertyItems mono = Create<VCDPropertyItems>();
         Assert.False(mono.get_Supported("WhiteBalance"));
         mono.Add(whiteBalance);
         Assert.NotNull(mono.FindInterface("WhiteBalance:OnePush:Button"));
