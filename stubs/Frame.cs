@@ -51,9 +51,9 @@ namespace ICImagingControl.StandIn
                 for (int x = 0; x < frame.Width; x++)
                 {
                     int r = Level((x + 2 * n) % 200 * red / 100, exposure, brightness), g = Level((y + n) % 256, exposure, brightness);
-                    int b = Level(((x + y) / 2 + 3 * n) % 150 * blue / 100, exposure, brightness);
-                    int pixel = cover[y * frame.Width + x] != 0 ? cover[y * frame.Width + x] : r << 16 | g << 8 | b;
-                    frame.Pixels[y * frame.Width + x] = frame.ColorFormat == ICImagingControlColorformats.ICY8 ? Luma(pixel) * 0x010101 : pixel;
+                    int b = Level(((x + y) / 2 + 3 * n) % 150 * blue / 100, exposure, brightness), at = y * frame.Width + x;
+                    int pixel = cover[at] != 0 ? cover[at] : r << 16 | g << 8 | b;
+                    frame.Pixels[at] = frame.ColorFormat == ICImagingControlColorformats.ICY8 ? Luma(pixel) * 0x010101 : pixel;
                 }
             return frame;
         }

@@ -168,7 +168,7 @@ namespace ICImagingControl.StandIn
         {
             if (!entries.Contains(name) && !(entries.Length == 0 && string.IsNullOrEmpty(name)))
                 throw Error(ICImagingControlErrors.ICError_INVALID_PARAM_VAL, "Unknown entry: " + name);
-            return name;
+            return name ?? "";
         }
 
         private void Open(string name, string format, string norm, string channel)
