@@ -44,6 +44,22 @@ public class EventsTests
     }
 
     [Fact]
+    public void EachEventReachesItsOwnHandler()
+    {
+        events.MouseDown += Recorder("down");
+        events.MouseMove += (button, shift, x, y) => seen.Add("move " + button + " " + shift + " " + x + " " + y);
+        events.MouseUp += (button, shift, x, y) => seen.Add("up " + button + " " + shift + " " + x + " " + y);
+        events.OnHScroll += (x, y) => seen.Add("hscroll " + x + " " + y);
+        events.OnVScroll += (x, y) => seen.Add("vscroll " + x + " " + y);
+        server.PressMouse(1, 0, 10, 11);
+        server.MoveMouse(1, 2, 12, 13);
+        server.ReleaseMouse(1, 0, 14, 15);
+        server.ScrollHorizontally(16, 17);
+        server.ScrollVertically(18, 19);
+        Assert.Equal(new[] { "down 1 0 10 11", "move 1 2 12 13", "up 1 0 14 15", "hscroll 16 17", "vscroll 18 19" }, seen);
+    }
+
+    [Fact]
     public void RemovingOneHandlerKeepsTheConnectionPointAndRemovingTheLastReleasesIt()
     {
         var first = Recorder("first");
