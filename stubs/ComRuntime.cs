@@ -1,4 +1,4 @@
-// Stand-in for the parts of the COM runtime that Mono lacks on Linux (see ../shared/MONO-COM.md):
+// Stand-in for the parts of the COM runtime that Mono lacks on Linux:
 // activation of the project's coclasses over stand-in objects, and the event provider of the control.
 using System;
 using System.Reflection;

@@ -6,7 +6,8 @@ using System.Runtime.InteropServices;
 
 namespace ICImagingControl.StandIn
 {
-    // Empty COM class: the connection point is handed out as a COM object of this class (see ../shared/MONO-COM.md).
+    // Empty COM class: the connection point is handed out as a COM object of this class, which the event provider
+    // can release with Marshal.ReleaseComObject (a managed object handed out as itself can't be).
     [ComImport, Guid("0C8E5F2A-6B1D-4E2F-9A3C-7D4B2E1F0A61")]
     internal class ConnectionPointObject
     {

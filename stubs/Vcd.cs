@@ -13,7 +13,7 @@
 // (VCDPropertyItem.Save one <item>), and Load sets the values that such a text names.
 // Pushing WhiteBalance:OnePush:Button sets Red and Blue so that the last frame's red and blue match its green.
 // An activated VCDPropertyElements holds the elements of the first item of the open device's tree. Under Mono,
-// what the Find methods return arrives as these stand-in objects themselves (see ../shared/MONO-COM.md).
+// what the Find methods return arrives as these stand-in objects themselves (see the README).
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
