@@ -64,6 +64,7 @@ public class EventsTests
     {
         var first = Recorder("first");
         var second = Recorder("second");
+        events.MouseDown -= first;
         events.MouseDown += first;
         events.MouseDown += second;
         events.MouseDown -= first;
@@ -73,6 +74,7 @@ public class EventsTests
 
         events.MouseDown -= second;
         Assert.Equal(0, server.Events.SinkCount);
+        events.MouseDown -= second;
         events.MouseDown += first;
         Assert.Equal(1, server.Events.SinkCount);
         server.PressMouse(2, 1, 4, 5);

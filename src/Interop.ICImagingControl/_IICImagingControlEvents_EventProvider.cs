@@ -65,7 +65,7 @@ namespace ICImagingControl
             Monitor.Enter(this);
             try
             {
-                int count = m_aEventSinkHelpers.Count;
+                int count = ((m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count);
                 for (int index = 0; ((index < count)); index = (index + 1))
                 {
                     _IICImagingControlEvents_SinkHelper tmpSink =
@@ -125,7 +125,7 @@ namespace ICImagingControl
             Monitor.Enter(this);
             try
             {
-                int count = m_aEventSinkHelpers.Count;
+                int count = ((m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count);
                 for (int index = 0; ((index < count)); index = (index + 1))
                 {
                     _IICImagingControlEvents_SinkHelper tmpSink =
@@ -185,7 +185,7 @@ namespace ICImagingControl
             Monitor.Enter(this);
             try
             {
-                int count = m_aEventSinkHelpers.Count;
+                int count = ((m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count);
                 for (int index = 0; ((index < count)); index = (index + 1))
                 {
                     _IICImagingControlEvents_SinkHelper tmpSink =
@@ -245,7 +245,7 @@ namespace ICImagingControl
             Monitor.Enter(this);
             try
             {
-                int count = m_aEventSinkHelpers.Count;
+                int count = ((m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count);
                 for (int index = 0; ((index < count)); index = (index + 1))
                 {
                     _IICImagingControlEvents_SinkHelper tmpSink =
@@ -305,7 +305,7 @@ namespace ICImagingControl
             Monitor.Enter(this);
             try
             {
-                int count = m_aEventSinkHelpers.Count;
+                int count = ((m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count);
                 for (int index = 0; ((index < count)); index = (index + 1))
                 {
                     _IICImagingControlEvents_SinkHelper tmpSink =
@@ -365,7 +365,7 @@ namespace ICImagingControl
             Monitor.Enter(this);
             try
             {
-                int count = m_aEventSinkHelpers.Count;
+                int count = ((m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count);
                 for (int index = 0; ((index < count)); index = (index + 1))
                 {
                     _IICImagingControlEvents_SinkHelper tmpSink =
@@ -425,7 +425,7 @@ namespace ICImagingControl
             Monitor.Enter(this);
             try
             {
-                int count = m_aEventSinkHelpers.Count;
+                int count = ((m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count);
                 for (int index = 0; ((index < count)); index = (index + 1))
                 {
                     _IICImagingControlEvents_SinkHelper tmpSink =
@@ -485,7 +485,7 @@ namespace ICImagingControl
             Monitor.Enter(this);
             try
             {
-                int count = m_aEventSinkHelpers.Count;
+                int count = ((m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count);
                 for (int index = 0; ((index < count)); index = (index + 1))
                 {
                     _IICImagingControlEvents_SinkHelper tmpSink =
