@@ -33,19 +33,19 @@ namespace ICImagingControl
             }
         }
 
-        public void OnVScroll(int scrollCode, int position)
+        public void OnVScroll(int xPos, int yPos)
         {
             if ((m_OnVScrollDelegate != null))
             {
-                m_OnVScrollDelegate(scrollCode, position);
+                m_OnVScrollDelegate(xPos, yPos);
             }
         }
 
-        public void OnHScroll(int scrollCode, int position)
+        public void OnHScroll(int xPos, int yPos)
         {
             if ((m_OnHScrollDelegate != null))
             {
-                m_OnHScrollDelegate(scrollCode, position);
+                m_OnHScrollDelegate(xPos, yPos);
             }
         }
 
@@ -65,27 +65,27 @@ namespace ICImagingControl
             }
         }
 
-        public void MouseMove(int x, int y, short button, short shift)
+        public void MouseMove(int button, int shift, short xPos, short yPos)
         {
             if ((m_MouseMoveDelegate != null))
             {
-                m_MouseMoveDelegate(x, y, button, shift);
+                m_MouseMoveDelegate(button, shift, xPos, yPos);
             }
         }
 
-        public void MouseUp(int x, int y, short button, short shift)
+        public void MouseUp(int button, int shift, short xPos, short yPos)
         {
             if ((m_MouseUpDelegate != null))
             {
-                m_MouseUpDelegate(x, y, button, shift);
+                m_MouseUpDelegate(button, shift, xPos, yPos);
             }
         }
 
-        public void MouseDown(int x, int y, short button, short shift)
+        public void MouseDown(int button, int shift, short xPos, short yPos)
         {
             if ((m_MouseDownDelegate != null))
             {
-                m_MouseDownDelegate(x, y, button, shift);
+                m_MouseDownDelegate(button, shift, xPos, yPos);
             }
         }
 
