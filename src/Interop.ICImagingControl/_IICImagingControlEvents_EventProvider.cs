@@ -16,25 +16,9 @@ namespace ICImagingControl
         private void Init()
         {
             UCOMIConnectionPoint aConnectionPoint = null;
-            Guid tmpGuid = new Guid(new byte[] {
-                        55,
-                        73,
-                        180,
-                        153,
-                        224,
-                        191,
-                        131,
-                        64,
-                        173,
-                        161,
-                        190,
-                        112,
-                        63,
-                        75,
-                        141,
-                        233});
+            Guid tmpGuid = typeof(_IICImagingControlEvents).GUID;
             m_ConnectionPointContainer.FindConnectionPoint(ref tmpGuid, out aConnectionPoint);
-            m_ConnectionPoint = ((UCOMIConnectionPoint)(aConnectionPoint));
+            m_ConnectionPoint = aConnectionPoint;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
