@@ -506,17 +506,13 @@ namespace ICImagingControl
 
         public _IICImagingControlEvents_EventProvider(object container)
         {
-            {
-                this.m_ConnectionPointContainer = ((UCOMIConnectionPointContainer)(container));
-            }
+            this.m_ConnectionPointContainer = ((UCOMIConnectionPointContainer)(container));
         }
 
         public void Dispose()
         {
-            {
-                this.Finalize();
-                System.GC.SuppressFinalize(this);
-            }
+            this.Finalize();
+            System.GC.SuppressFinalize(this);
         }
 
 
