@@ -9,7 +9,7 @@ namespace ICImagingControl
 	/// <com_coclass name="ImageBuffer" type="Object">
 	/// </com_coclass>
 
-	[ComImport, Guid("99B44937-BFE0-4083-ADA1-BE703F4B8DFB"), ClassInterface((short)0)]
+	[ComImport, Guid("99B44937-BFE0-4083-ADA1-BE703F4B8DFB"), ClassInterface(ClassInterfaceType.None)]
 	public class ImageBufferClass : IImageBuffer, ImageBuffer
 	{
 		/// <summary>
@@ -49,7 +49,7 @@ namespace ICImagingControl
 	/// <com_coclass name="ImageBuffers" type="Object">
 	/// </com_coclass>
 
-	[ComImport, ClassInterface((short)0), Guid("99B44937-BFE0-4083-ADA1-BE703F4B8DFD")]
+	[ComImport, ClassInterface(ClassInterfaceType.None), Guid("99B44937-BFE0-4083-ADA1-BE703F4B8DFD")]
 	public class ImageBuffersClass : IImageBuffers, ImageBuffers, IEnumerable
 	{
 		/// <returns>
@@ -63,7 +63,7 @@ namespace ICImagingControl
 	/// <com_coclass name="InputChannels" type="Object">
 	/// </com_coclass>
 
-	[ComImport, Guid("99B44937-BFE0-4083-ADA1-BE703F4B8E0D"), ClassInterface((short)0)]
+	[ComImport, Guid("99B44937-BFE0-4083-ADA1-BE703F4B8E0D"), ClassInterface(ClassInterfaceType.None)]
 	public class InputChannelsClass : IInputChannels, InputChannels, IEnumerable
 	{
 		[DispId(-4), MethodImpl(MethodImplOptions.InternalCall)]
@@ -78,7 +78,7 @@ namespace ICImagingControl
 	#region IVideoFormats
 	/// <com_interface guid="99B44937-BFE0-4083-ADA1-BE703F4B8E04">
 	/// </com_interface>
-	[ComImport, Guid("99B44937-BFE0-4083-ADA1-BE703F4B8E04"), TypeLibType((short)0x1040)]
+	[ComImport, Guid("99B44937-BFE0-4083-ADA1-BE703F4B8E04"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
 	public interface IVideoFormats : IEnumerable
 	{
 		[DispId(-4)]
@@ -93,7 +93,7 @@ namespace ICImagingControl
 	#region IVideoNorms
 	/// <com_interface guid="99B44937-BFE0-4083-ADA1-BE703F4B8E08">
 	/// </com_interface>
-	[ComImport, Guid("99B44937-BFE0-4083-ADA1-BE703F4B8E08"), TypeLibType((short)0x1040)]
+	[ComImport, Guid("99B44937-BFE0-4083-ADA1-BE703F4B8E08"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
 	public interface IVideoNorms : IEnumerable
 	{
 		[DispId(-4)]
@@ -107,7 +107,7 @@ namespace ICImagingControl
 	#region IOverlayBitmap
 	/// <com_interface guid="99B44937-BFE0-4083-ADA1-BE703F4B8E14">
 	/// </com_interface>
-	[ComImport, Guid("99B44937-BFE0-4083-ADA1-BE703F4B8E14"), TypeLibType((short)0x1040)]
+	[ComImport, Guid("99B44937-BFE0-4083-ADA1-BE703F4B8E14"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
 	public interface IOverlayBitmap
 	{
 		[DispId(4)]
@@ -134,7 +134,7 @@ namespace ICImagingControl
 	/// <com_coclass name="OverlayBitmap" type="Object" cimplements="IOverlayBitmap">
 	/// </com_coclass>
 
-	[ComImport, Guid("99B44937-BFE0-4083-ADA1-BE703F4B8E15"), ClassInterface((short)0)]
+	[ComImport, Guid("99B44937-BFE0-4083-ADA1-BE703F4B8E15"), ClassInterface(ClassInterfaceType.None)]
 	public class OverlayBitmapClass : IOverlayBitmap, OverlayBitmap
 	{
 		[DispId(4), MethodImpl(MethodImplOptions.InternalCall)]
@@ -160,21 +160,21 @@ namespace ICImagingControl
 	#region IVCDPropertyItem
 	/// <com_interface guid="99B44938-BFE1-4083-ADA1-BE703F4B8E01">
 	/// </com_interface>
-	[ComImport, Guid("99B44938-BFE1-4083-ADA1-BE703F4B8E01"), TypeLibType((short)0x1040), DefaultMember("Name")]
+	[ComImport, Guid("99B44938-BFE1-4083-ADA1-BE703F4B8E01"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable), DefaultMember("Name")]
 	public interface IVCDPropertyItem
 	{
 		[DispId(4)]
 		void Update();
-		[DispId(5), TypeLibFunc((short)64)]
+		[DispId(5), TypeLibFunc(TypeLibFuncFlags.FHidden)]
 		void Save([MarshalAs(UnmanagedType.BStr)] ref string pXmlStr);
-		[DispId(6), TypeLibFunc((short)64)]
+		[DispId(6), TypeLibFunc(TypeLibFuncFlags.FHidden)]
 		void Load([MarshalAs(UnmanagedType.BStr)] string dataStr);
 	}
 	#endregion
 	#region IVCDPropertyInterface
 	/// <com_interface guid="99B44938-BFE1-4083-ADA1-BE703F4B8E05">
 	/// </com_interface>
-	[ComImport, Guid("99B44938-BFE1-4083-ADA1-BE703F4B8E05"), TypeLibType((short)0x1040), DefaultMember("InterfaceID")]
+	[ComImport, Guid("99B44938-BFE1-4083-ADA1-BE703F4B8E05"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable), DefaultMember("InterfaceID")]
 	public interface IVCDPropertyInterface
 	{
 		[DispId(5)]
@@ -185,7 +185,7 @@ namespace ICImagingControl
 	#region IVCDPropertyElement
 	/// <com_interface guid="99B44938-BFE1-4083-ADA1-BE703F4B8E03">
 	/// </com_interface>
-	[ComImport, Guid("99B44938-BFE1-4083-ADA1-BE703F4B8E03"), TypeLibType((short)0x1040)]
+	[ComImport, Guid("99B44938-BFE1-4083-ADA1-BE703F4B8E03"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
 	public interface IVCDPropertyElement : IEnumerable
 	{
 		[DispId(-4)]
@@ -201,7 +201,7 @@ namespace ICImagingControl
 	#region IVCDPropertyElements
 	/// <com_interface guid="99B44938-BFE1-4083-ADA1-BE703F4B8E02">
 	/// </com_interface>
-	[ComImport, Guid("99B44938-BFE1-4083-ADA1-BE703F4B8E02"), TypeLibType((short)0x1040)]
+	[ComImport, Guid("99B44938-BFE1-4083-ADA1-BE703F4B8E02"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
 	public interface IVCDPropertyElements : IEnumerable
 	{
 		[DispId(-4)]
@@ -219,14 +219,14 @@ namespace ICImagingControl
 	#region IVCDPropertyItems
 	/// <com_interface guid="99B44938-BFE1-4083-ADA1-BE703F4B8E00">
 	/// </com_interface>
-	[ComImport, Guid("99B44938-BFE1-4083-ADA1-BE703F4B8E00"), TypeLibType((short)0x1040)]
+	[ComImport, Guid("99B44938-BFE1-4083-ADA1-BE703F4B8E00"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
 	public interface IVCDPropertyItems : IEnumerable
 	{
 		[DispId(-4)]
 		[return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalTypeRef=typeof(System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler))]
 		new IEnumerator GetEnumerator();
 
-		[DispId(2), TypeLibFunc((short)64)]
+		[DispId(2), TypeLibFunc(TypeLibFuncFlags.FHidden)]
 		void Add([MarshalAs(UnmanagedType.Interface), In] VCDPropertyItem pItem);
 		[DispId(3)]
 		void Update();
@@ -252,7 +252,7 @@ namespace ICImagingControl
 	#region IVCDRangeProperty
 	/// <com_interface guid="99B44940-BFE1-4083-ADA1-BE703F4B8E03">
 	/// </com_interface>
-	[ComImport, Guid("99B44940-BFE1-4083-ADA1-BE703F4B8E03"), TypeLibType((short)0x1040), DefaultMember("InterfaceID")]
+	[ComImport, Guid("99B44940-BFE1-4083-ADA1-BE703F4B8E03"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable), DefaultMember("InterfaceID")]
 	public interface IVCDRangeProperty : IVCDPropertyInterface
 	{
 		[DispId(5)]
@@ -262,7 +262,7 @@ namespace ICImagingControl
 	#region IVCDSwitchProperty
 	/// <com_interface guid="99B44940-BFE1-4083-ADA1-BE703F4B8E04">
 	/// </com_interface>
-	[ComImport, Guid("99B44940-BFE1-4083-ADA1-BE703F4B8E04"), TypeLibType((short)0x1040), DefaultMember("InterfaceID")]
+	[ComImport, Guid("99B44940-BFE1-4083-ADA1-BE703F4B8E04"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable), DefaultMember("InterfaceID")]
 	public interface IVCDSwitchProperty : IVCDPropertyInterface
 	{
 		[DispId(5)]
@@ -272,7 +272,7 @@ namespace ICImagingControl
 	#region IVCDAbsoluteValueProperty
 	/// <com_interface guid="99B44940-BFE1-4083-ADA1-BE703F4B8E08">
 	/// </com_interface>
-	[ComImport, Guid("99B44940-BFE1-4083-ADA1-BE703F4B8E08"), TypeLibType((short)0x1040), DefaultMember("InterfaceID")]
+	[ComImport, Guid("99B44940-BFE1-4083-ADA1-BE703F4B8E08"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable), DefaultMember("InterfaceID")]
 	public interface IVCDAbsoluteValueProperty : IVCDPropertyInterface
 	{
 		[DispId(5)]
@@ -282,7 +282,7 @@ namespace ICImagingControl
 	#region IVCDButtonProperty
 	/// <com_interface guid="99B44940-BFE1-4083-ADA1-BE703F4B8E05">
 	/// </com_interface>
-	[ComImport, Guid("99B44940-BFE1-4083-ADA1-BE703F4B8E05"), TypeLibType((short)0x1040), DefaultMember("InterfaceID")]
+	[ComImport, Guid("99B44940-BFE1-4083-ADA1-BE703F4B8E05"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable), DefaultMember("InterfaceID")]
 	public interface IVCDButtonProperty : IVCDPropertyInterface
 	{
 		[DispId(5)]
@@ -294,7 +294,7 @@ namespace ICImagingControl
 	#region IVCDMapStringsProperty
 	/// <com_interface guid="99B44940-BFE1-4083-ADA1-BE703F4B8E06">
 	/// </com_interface>
-	[ComImport, Guid("99B44940-BFE1-4083-ADA1-BE703F4B8E06"), TypeLibType((short)0x1040), DefaultMember("InterfaceID")]
+	[ComImport, Guid("99B44940-BFE1-4083-ADA1-BE703F4B8E06"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable), DefaultMember("InterfaceID")]
 	public interface IVCDMapStringsProperty : IVCDRangeProperty
 	{
 		[DispId(5)]
@@ -305,7 +305,7 @@ namespace ICImagingControl
 	/// <com_coclass name="VCDAbsoluteValueProperty" type="Object" cimplements="IVCDAbsoluteValueProperty">
 	/// </com_coclass>
 
-	[ComImport, DefaultMember("InterfaceID"), Guid("99B44940-BFE0-4083-ADA1-BE703F4B8E08"), ClassInterface((short)0)]
+	[ComImport, DefaultMember("InterfaceID"), Guid("99B44940-BFE0-4083-ADA1-BE703F4B8E08"), ClassInterface(ClassInterfaceType.None)]
 	public class VCDAbsoluteValuePropertyClass : IVCDAbsoluteValueProperty, VCDAbsoluteValueProperty
 	{
 		
@@ -318,7 +318,7 @@ namespace ICImagingControl
 	/// <com_coclass name="VCDButtonProperty" type="Object" cimplements="IVCDButtonProperty">
 	/// </com_coclass>
 
-	[ComImport, Guid("99B44940-BFE0-4083-ADA1-BE703F4B8E05"), ClassInterface((short)0), DefaultMember("InterfaceID")]
+	[ComImport, Guid("99B44940-BFE0-4083-ADA1-BE703F4B8E05"), ClassInterface(ClassInterfaceType.None), DefaultMember("InterfaceID")]
 	public class VCDButtonPropertyClass : IVCDButtonProperty, VCDButtonProperty
 	{
 		[DispId(5), MethodImpl(MethodImplOptions.InternalCall)]

@@ -70,7 +70,7 @@ namespace ICImagingControl
         [DispId(140)]
         public virtual extern void DisplayImageBuffer([In, MarshalAs(UnmanagedType.Interface)] ImageBuffer ImageBufferToDisplay);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        [DispId(0xb7), TypeLibFunc(0x40)]
+        [DispId(0xb7), TypeLibFunc(TypeLibFuncFlags.FHidden)]
         public virtual extern int GetGrabberPtr();
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(0xb8)]
@@ -225,7 +225,7 @@ namespace ICImagingControl
         void Display();
         [DispId(140)]
         void DisplayImageBuffer([In, MarshalAs(UnmanagedType.Interface)] ImageBuffer ImageBufferToDisplay);
-        [DispId(0xb7), TypeLibFunc(0x40)]
+        [DispId(0xb7), TypeLibFunc(TypeLibFuncFlags.FHidden)]
         int GetGrabberPtr();
         [DispId(0xb8)]
         [return: MarshalAs(UnmanagedType.BStr)]
